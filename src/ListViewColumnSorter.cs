@@ -54,9 +54,8 @@ namespace ARManager
             listviewX = (ListViewItem)x;
             listviewY = (ListViewItem)y;
 
-            // Columns 1 through 10 other than 8 bypass OrderOfSort and always return ascending
-            // results, so a Descending setting only affects column 0, column 8 and columns above
-            // 10.
+            // Columns 2 through 10 other than 8 reverse their result for a Descending OrderOfSort
+            // and return it ascending otherwise, None included.
             if (ColumnToSort > 0 && ColumnToSort == 2)
             {
                 string strDateX = listviewX.SubItems[ColumnToSort].Text;
@@ -76,7 +75,7 @@ namespace ARManager
                 if (dateTimeX > dateTimeY)
                     compareResult = 1;
 
-                return compareResult;
+                return OrderOfSort == SortOrder.Descending ? -compareResult : compareResult;
             }
 
             else if (ColumnToSort > 0 && ColumnToSort == 3)
@@ -96,7 +95,7 @@ namespace ARManager
                 if (doubleX > doubleY)
                     compareResult = 1;
 
-                return compareResult;
+                return OrderOfSort == SortOrder.Descending ? -compareResult : compareResult;
             }
 
             else if (ColumnToSort > 0 && ColumnToSort == 4)
@@ -113,7 +112,7 @@ namespace ARManager
                 if (dateTimeX > dateTimeY)
                     compareResult = 1;
 
-                return compareResult;
+                return OrderOfSort == SortOrder.Descending ? -compareResult : compareResult;
             }
 
             else if (ColumnToSort > 0 && ColumnToSort == 5)
@@ -132,7 +131,7 @@ namespace ARManager
                 if (intX > intY)
                     compareResult = 1;
 
-                return compareResult;
+                return OrderOfSort == SortOrder.Descending ? -compareResult : compareResult;
             }
 
             else if (ColumnToSort > 0 && ColumnToSort == 6)
@@ -159,7 +158,7 @@ namespace ARManager
                 if (doubleX > doubleY)
                     compareResult = 1;
 
-                return compareResult;
+                return OrderOfSort == SortOrder.Descending ? -compareResult : compareResult;
             }
 
             else if (ColumnToSort > 0 && ColumnToSort == 7)
@@ -189,7 +188,7 @@ namespace ARManager
                         compareResult = 1;
                 }
 
-                return compareResult;
+                return OrderOfSort == SortOrder.Descending ? -compareResult : compareResult;
             }
 
             else if (ColumnToSort > 0 && ColumnToSort == 9)
@@ -206,7 +205,7 @@ namespace ARManager
                 if (intX > intY)
                     compareResult = 1;
 
-                return compareResult;
+                return OrderOfSort == SortOrder.Descending ? -compareResult : compareResult;
             }
 
             else if (ColumnToSort > 0 && ColumnToSort == 10)
@@ -223,7 +222,7 @@ namespace ARManager
                 if (intX > intY)
                     compareResult = 1;
 
-                return compareResult;
+                return OrderOfSort == SortOrder.Descending ? -compareResult : compareResult;
             }
 
             else
