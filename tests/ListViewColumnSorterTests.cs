@@ -7,7 +7,7 @@ namespace ARManager.Tests
 {
     public class ListViewColumnSorterTests
     {
-        // Cells in the current culture, as the example writes them; "$" stands for any
+        // Cells in the current culture, in the formats the sorter parses; "$" stands for any
         // one-character currency symbol, which the sorter cuts off before parsing.
         static string Date(int year, int month, int day) { return new DateTime(year, month, day).ToShortDateString(); }
         static string Money(double amount) { return "$" + amount.ToString("N2"); }
