@@ -140,8 +140,8 @@ namespace ARManager
                 string strY = listviewY.SubItems[ColumnToSort].Text;
                 Type myType = strX.GetType();
                 int intLeftX = strX.Length;
-                // Cuts the last character and then the first two, so a cell of seven characters
-                // like "( $12.5)" minus its ends leaves "12.5". Text shorter than three characters
+                // Cuts the last character and then the first two, so a cell of eight characters
+                // like "($12.50)" minus its ends leaves "12.50". Text shorter than three characters
                 // throws an exception.
                 strX = strX.Remove((intLeftX - 1));
                 strX = strX.Substring(2);
