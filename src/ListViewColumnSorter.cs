@@ -60,13 +60,10 @@ namespace ARManager
             {
                 string strDateX = listviewX.SubItems[ColumnToSort].Text;
                 string strDateY = listviewY.SubItems[ColumnToSort].Text;
-                Type myType = strDateX.GetType();
                 // Convert.ToDateTime uses the current culture, so the cell text must be in a
                 // format that culture accepts. An unparseable cell throws out of the sort.
                 DateTime dateTimeX = Convert.ToDateTime(strDateX);
                 DateTime dateTimeY = Convert.ToDateTime(strDateY);
-                myType = dateTimeX.GetType();
-                myType = dateTimeY.GetType();
 
                 // Equal values leave compareResult at 0, so ties keep the result of the initial
                 // value.
@@ -82,14 +79,10 @@ namespace ARManager
             {
                 string strAmtX = listviewX.SubItems[ColumnToSort].Text;
                 string strAmtY = listviewY.SubItems[ColumnToSort].Text;
-                Type myType = strAmtX.GetType();
                 strAmtX = strAmtX.Substring(1);
                 strAmtY = strAmtY.Substring(1);
-                myType = strAmtX.GetType();
                 double doubleX = Convert.ToDouble(strAmtX);
                 double doubleY = Convert.ToDouble(strAmtY);
-                myType = doubleX.GetType();
-                myType = doubleY.GetType();
                 if (doubleX < doubleY)
                     compareResult = -1;
                 if (doubleX > doubleY)
@@ -102,11 +95,8 @@ namespace ARManager
             {
                 string strDateX = listviewX.SubItems[ColumnToSort].Text;
                 string strDateY = listviewY.SubItems[ColumnToSort].Text;
-                Type myType = strDateX.GetType();
                 DateTime dateTimeX = Convert.ToDateTime(strDateX);
                 DateTime dateTimeY = Convert.ToDateTime(strDateY);
-                myType = dateTimeX.GetType();
-                myType = dateTimeY.GetType();
                 if (dateTimeX < dateTimeY)
                     compareResult = -1;
                 if (dateTimeX > dateTimeY)
@@ -119,13 +109,10 @@ namespace ARManager
             {
                 string strDateX = listviewX.SubItems[ColumnToSort].Text;
                 string strDateY = listviewY.SubItems[ColumnToSort].Text;
-                Type myType = strDateX.GetType();
                 // The day counts must be whole numbers in Int32 range. A blank or decimal cell
                 // throws a FormatException.
                 int intX = Convert.ToInt32(strDateX);
                 int intY = Convert.ToInt32(strDateY);
-                myType = intX.GetType();
-                myType = intY.GetType();
                 if (intX < intY)
                     compareResult = -1;
                 if (intX > intY)
@@ -138,7 +125,6 @@ namespace ARManager
             {
                 string strX = listviewX.SubItems[ColumnToSort].Text;
                 string strY = listviewY.SubItems[ColumnToSort].Text;
-                Type myType = strX.GetType();
                 int intLeftX = strX.Length;
                 // Cuts the last character and then the first two, so a cell of eight characters
                 // like "($12.50)" minus its ends leaves "12.50". Text shorter than three characters
@@ -148,11 +134,8 @@ namespace ARManager
                 int intLeftY = strY.Length;
                 strY = strY.Remove((intLeftY - 1));
                 strY = strY.Substring(2);
-                myType = strX.GetType();
                 double doubleX = Convert.ToDouble(strX);
                 double doubleY = Convert.ToDouble(strY);
-                myType = doubleX.GetType();
-                myType = doubleY.GetType();
                 if (doubleX < doubleY)
                     compareResult = -1;
                 if (doubleX > doubleY)
@@ -165,10 +148,6 @@ namespace ARManager
             {
                 string strDateX = listviewX.SubItems[ColumnToSort].Text;
                 string strDateY = listviewY.SubItems[ColumnToSort].Text;
-                Type myType = strDateX.GetType();
-                Type myType2 = strDateY.GetType();
-                String openString = "open";
-                Type myType3 = openString.GetType();
                 // If either cell holds exactly "open", the two cells are compared as text without
                 // regard to case, so "open" is never parsed as a date. The match is case
                 // sensitive, so "Open" falls through to Convert.ToDateTime and throws.
@@ -180,8 +159,6 @@ namespace ARManager
                 {
                     DateTime dateTimeX = Convert.ToDateTime(strDateX);
                     DateTime dateTimeY = Convert.ToDateTime(strDateY);
-                    myType = dateTimeX.GetType();
-                    myType = dateTimeY.GetType();
                     if (dateTimeX < dateTimeY)
                         compareResult = -1;
                     if (dateTimeX > dateTimeY)
@@ -195,11 +172,8 @@ namespace ARManager
             {
                 string strDateX = listviewX.SubItems[ColumnToSort].Text;
                 string strDateY = listviewY.SubItems[ColumnToSort].Text;
-                Type myType = strDateX.GetType();
                 int intX = Convert.ToInt32(strDateX);
                 int intY = Convert.ToInt32(strDateY);
-                myType = intX.GetType();
-                myType = intY.GetType();
                 if (intX < intY)
                     compareResult = -1;
                 if (intX > intY)
@@ -212,11 +186,8 @@ namespace ARManager
             {
                 string strDateX = listviewX.SubItems[ColumnToSort].Text;
                 string strDateY = listviewY.SubItems[ColumnToSort].Text;
-                Type myType = strDateX.GetType();
                 int intX = Convert.ToInt32(strDateX);
                 int intY = Convert.ToInt32(strDateY);
-                myType = intX.GetType();
-                myType = intY.GetType();
                 if (intX < intY)
                     compareResult = -1;
                 if (intX > intY)
