@@ -98,8 +98,7 @@ namespace ARManager
         /// </summary>
         public string Format(object c)
         {
-            string s = c.ToString();
-            return s;
+            return c.ToString();
         }
     }
 }
