@@ -259,8 +259,7 @@ namespace ARManager
         /// </summary>
         public void checkSender(object sender)
         {
-            ComboBox cb = new ComboBox();
-            if (sender.GetType() == cb.GetType())
+            if (sender.GetType() == typeof(ComboBox))
             {
             }
 
